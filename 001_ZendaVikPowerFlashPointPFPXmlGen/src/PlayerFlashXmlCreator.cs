@@ -1,7 +1,7 @@
 using System;
 using System.Drawing;
 using ZendaVik.Utils.FlashConverter;
-using GeneralFunctions;
+using ZendaVik.Utils.GeneralFunctions;
 
 namespace ZendaVik.PowerFlashPoint.PFPXmlGenerator
 {

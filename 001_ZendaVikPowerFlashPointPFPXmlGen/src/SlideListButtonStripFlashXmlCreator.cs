@@ -2,7 +2,7 @@ using System;
 using System.IO;
 using System.Drawing;
 using System.Xml;
-using GeneralFunctions;
+using ZendaVik.Utils.GeneralFunctions;
 using ZendaVik.Utils.FlashConverter;
 using ZendaVik.Utils.XML;
 using System.Collections.Generic;

@@ -1,6 +1,6 @@
 using System;
 using System.Xml;
-using GeneralFunctions;
+using ZendaVik.Utils.GeneralFunctions;
 using ZendaVik.Utils.XML;
 namespace ZendaVik.PowerFlashPoint.PFPXmlGenerator
 {

@@ -1,4 +1,4 @@
-using GeneralFunctions;
+using ZendaVik.Utils.GeneralFunctions;
 using ZendaVik.Utils.XML;
 namespace ZendaVik.PowerFlashPoint.PFPXmlGenerator
 {
