@@ -3,6 +3,9 @@ namespace ATL_PPTAutomation
   using System;
   using System.Runtime.InteropServices;
   
+  [CoClass(typeof(ShapeMgmtClass))]
+  public interface ShapeMgmt : IShapeMgmt { }
+  
   [TypeLibType(TypeLibTypeFlags.FCanCreate)]
   [Guid("6CA2C8D6-BF65-4A9A-8347-E9A9B86C1624")]
   [ComImport()]

@@ -3,6 +3,9 @@ namespace ATL_PPTAutomation
   using System;
   using System.Runtime.InteropServices;
   
+  [CoClass(typeof(SlideMgmtClass))]
+  public interface SlideMgmt : ISlideMgmt { }
+  
   [TypeLibType(TypeLibTypeFlags.FCanCreate)]
   [Guid("382EBA79-75B8-4A51-B948-6D76AB55C081")]
   [ComImport()]

@@ -4,6 +4,13 @@ using System.Runtime.CompilerServices;
 namespace ATL_PPTAutomation
 {
     /// <summary>
+    /// The event source interface. Its sink helper below has no sink method, so it has no members.
+    /// </summary>
+    [Guid("DF47188F-B1DF-4A78-8F3B-174F8AFC0517"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    public interface _IAllPurposeEvents { }
+    [ComVisible(false)]
+    public interface _IAllPurposeEvents_Event { }
+    /// <summary>
     /// ClassInterfaceType.None leaves only _IAllPurposeEvents visible to COM, and FHidden keeps the
     /// sink out of type-library browsers.
     /// </summary>
@@ -45,7 +52,7 @@ namespace ATL_PPTAutomation
         }
         public void Dispose()
         {
-            Finalize();
+            typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(this, null);
             GC.SuppressFinalize(this);
         }
     }

@@ -3,6 +3,13 @@ using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
 namespace ATL_PPTAutomation
 {
+    /// <summary>
+    /// The event source interface. Its sink helper below has no sink method, so it has no members.
+    /// </summary>
+    [Guid("39EE216F-089A-480D-A45D-117B2A7A7D77"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    public interface _ICommonEvents { }
+    [ComVisible(false)]
+    public interface _ICommonEvents_Event { }
     [ClassInterface(ClassInterfaceType.None)]
     [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
     public sealed class _ICommonEvents_SinkHelper : _ICommonEvents
@@ -46,7 +53,7 @@ namespace ATL_PPTAutomation
         }
         public void Dispose()
         {
-            Finalize();
+            typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(this, null);
             GC.SuppressFinalize(this);
         }
     }

@@ -4,6 +4,13 @@ using System.Runtime.CompilerServices;
 namespace ATL_PPTAutomation
 {
     /// <summary>
+    /// The event source interface. Its sink helper below has no sink method, so it has no members.
+    /// </summary>
+    [Guid("5A995DED-CBD5-4E10-A109-FC09C2FBCDFA"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    public interface _IShapeMgmtEvents { }
+    [ComVisible(false)]
+    public interface _IShapeMgmtEvents_Event { }
+    /// <summary>
     /// ClassInterfaceType.None exposes only _IShapeMgmtEvents to COM, and FHidden keeps this sink
     /// out of type-library browsers.
     /// </summary>
@@ -45,7 +52,7 @@ namespace ATL_PPTAutomation
         }
         public void Dispose()
         {
-            Finalize();
+            typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(this, null);
             GC.SuppressFinalize(this);
         }
     }

@@ -4,6 +4,13 @@ using System.Runtime.CompilerServices;
 namespace ATL_PPTAutomation
 {
     /// <summary>
+    /// The event source interface. Its sink helper below has no sink method, so it has no members.
+    /// </summary>
+    [Guid("E309DD3F-B938-4F5A-8EB6-D728D31C1BA3"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    public interface _ISlideMgmtEvents { }
+    [ComVisible(false)]
+    public interface _ISlideMgmtEvents_Event { }
+    /// <summary>
     /// ClassInterfaceType.None means COM sees only _ISlideMgmtEvents on this sink, and FHidden
     /// hides it from type-library browsers.
     /// </summary>
@@ -45,7 +52,7 @@ namespace ATL_PPTAutomation
         }
         public void Dispose()
         {
-            Finalize();
+            typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(this, null);
             GC.SuppressFinalize(this);
         }
     }
