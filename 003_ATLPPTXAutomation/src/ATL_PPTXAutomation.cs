@@ -224,7 +224,8 @@ namespace ATL_PPTXAutomation {
     [TypeLibType((short) 2)]
     public class CommonClass: ICommon, Common, _ICommonEvents_Event {
         [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void StartAutomation();
+        extern void ICommon.StartAutomation();
+        public virtual extern event _ICommonEvents_StartAutomationEventHandler StartAutomation;
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void SaveCopyAsPPTX([MarshalAs(UnmanagedType.BStr)] string bstrPresentationNameWithFullPath_in);
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -280,7 +281,8 @@ namespace ATL_PPTXAutomation {
     [ComSourceInterfaces("ATL_PPTXAutomation._IShapeMgmtEvents\0\0")]
     public class ShapeMgmtClass: IShapeMgmt, ShapeMgmt, _IShapeMgmtEvents_Event {
         [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void StartAutomation();
+        extern void IShapeMgmt.StartAutomation();
+        public virtual extern event _IShapeMgmtEvents_StartAutomationEventHandler StartAutomation;
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void AttachPresentation([MarshalAs(UnmanagedType.BStr)] string bstrPresentationFileNameWithFullPath_in);
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -323,7 +325,8 @@ namespace ATL_PPTXAutomation {
     [ComSourceInterfaces("ATL_PPTXAutomation._ISlideMgmtEvents\0\0")]
     public class SlideMgmtClass: ISlideMgmt, SlideMgmt, _ISlideMgmtEvents_Event {
         [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void StartAutomation();
+        extern void ISlideMgmt.StartAutomation();
+        public virtual extern event _ISlideMgmtEvents_StartAutomationEventHandler StartAutomation;
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void AttachPresentation([MarshalAs(UnmanagedType.BStr)] string bstrPresentationFileNameWithFullPath_in);
         [MethodImpl(MethodImplOptions.InternalCall)]
