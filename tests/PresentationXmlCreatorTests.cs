@@ -58,13 +58,13 @@ namespace PowerFlashPoint.Tests
             using (inputs.Folder)
             {
                 SortedList slideInfoList = new SortedList();
-                foreach (int i in new[] { 1, 2, 3 })
+                foreach (int i in new[] { 1, 2 })
                 {
-                    SlideInfo slide = new SlideInfo { slideIndex = i, masterName = i < 3 ? "Office" : "Title" };
-                    slide.languageIndependentFileNameForMaster = i < 3 ? "Master1" : "Master2";
+                    SlideInfo slide = new SlideInfo { slideIndex = i, masterName = "Office", languageIndependentFileNameForMaster = "Master1" };
                     slide.CreateFileNameForMasterSlide();
                     slideInfoList.Add(i, slide);
                 }
+                slideInfoList.Add(3, new SlideInfo { slideIndex = 3 });
                 inputs.Creator.SetDemoSlideInformations(inputs.Folder.File("demo.swf", "12345678"), 200, 100, 720, 540, true);
                 inputs.Creator.CreatePresXml(inputs.TransInfo, inputs.Path("trans"), inputs.Path("slides"), inputs.Notes, ref inputs.Sounds,
                     ref inputs.Preloader, inputs.Path("Pres.xml"), inputs.Path("font.swf"), ref slideInfoList, "FirstSlideThumb.swf");
@@ -85,10 +85,10 @@ namespace PowerFlashPoint.Tests
                 Assert.Contains("\"note 2\"", movie.SelectSingleNode("PlaceObject[@id='BlnkSprite99' and @name='Slide2' and @depth='5']/SpriteScript").InnerText);
                 Assert.NotNull(movie.SelectSingleNode("RemoveObject[@depth='4']"));
 
+                // the master of slides 1 and 2 is defined once; slide 3 has none
                 Assert.Equal(1, movie.SelectNodes("ExtSprite[@id='Master1']").Count);
-                Assert.Equal(1, movie.SelectNodes("ExtSprite[@id='Master2']").Count);
                 Assert.NotNull(movie.SelectSingleNode("Sprite[@id='Sld101' and @exportName='Slide2']/PlaceObject[@id='Master1' and @depth='0']"));
-                Assert.NotNull(movie.SelectSingleNode("Sprite[@id='Sld102']/PlaceObject[@id='Master2']"));
+                Assert.Equal(1, movie.SelectNodes("Sprite[@id='Sld102']/PlaceObject").Count);
 
                 Assert.Contains("bPlayParentMovieAfterAllAnimation =true", movie.SelectSingleNode("PlaceObject[@id='demoID' and @name='PowerdBySlide']/SpriteScript").InnerText);
                 Assert.NotNull(movie.SelectSingleNode("PlaceObject[@id='demoID']/Translate[@x='260' and @y='220']"));

@@ -374,9 +374,9 @@ namespace ZendaVik.PowerFlashPoint.PFPXmlGenerator
 				}
 				flashXMLWriter.AddExtSpriteNode(slideID,slidePath + "\\Slide" + i + ".swf");
 
-				if((addedMasterSlideList.IndexOfKey(currentSlideInfo.fileNameForMasterSlide) == -1) && 
-					(currentSlideInfo.languageIndependentFileNameForMaster != null) && 
-					(currentSlideInfo.languageIndependentFileNameForMaster != ""))
+				if((currentSlideInfo.languageIndependentFileNameForMaster != null) && 
+					(currentSlideInfo.languageIndependentFileNameForMaster != "") &&
+					(addedMasterSlideList.IndexOfKey(currentSlideInfo.fileNameForMasterSlide) == -1))
 				{
 					string masterSlideFilePathname =slidePath + "\\" + currentSlideInfo.languageIndependentFileNameForMaster + ".swf";
 					flashXMLWriter.AddExtSpriteNode(currentSlideInfo.languageIndependentFileNameForMaster,masterSlideFilePathname);
