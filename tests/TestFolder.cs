@@ -12,11 +12,10 @@ namespace PowerFlashPoint.Tests
     /// </summary>
     public sealed class TestFolder : IDisposable
     {
-        public readonly string Path;
+        public readonly string Path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "pfp-test-" + Guid.NewGuid().ToString("N"));
 
-        public TestFolder(string parent = null)
+        public TestFolder()
         {
-            Path = System.IO.Path.Combine(parent ?? System.IO.Path.GetTempPath(), "pfp-test-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Path);
         }
 
