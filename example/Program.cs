@@ -72,7 +72,7 @@ namespace PowerFlashPoint.Example
             player.slideListStripSWFFileName = GeneralConstants.SlideListButtonstripSWFName;
             player.templateSWFFileName = GeneralConstants.PlayerTemplateName;
             player.presentationSWFFileName = GeneralConstants.PresentationSWFName;
-            player.presentationCaption = "\"" + Path.GetFileName(published) + "\"";
+            player.presentationCaption = Path.GetFileName(published);
             new PlayerFlashXMLCreator().CreateXML(playerFile, ref player);
             Console.WriteLine(playerFile);
             return 0;

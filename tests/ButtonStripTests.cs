@@ -29,8 +29,8 @@ namespace PowerFlashPoint.Tests
                 creator.CreateButtonStripSlideListXml(folder.Path + "/Strip.xml");
 
                 XmlDocument doc = TestFolder.Load(folder.Path + "/Strip.xml");
-                // a space, one line (18 px) and two lines (31 px) each with a space after it, and 2 px
-                Assert.Equal("63", doc.SelectSingleNode("/Movie/@bottom").Value);
+                // a space, the buttons of one line (26 px) and two lines (34 px) each with a space after it, and 2 px
+                Assert.Equal("74", doc.SelectSingleNode("/Movie/@bottom").Value);
                 Assert.Equal("170", doc.SelectSingleNode("/Movie/@right").Value);
                 Assert.Equal("1. Intro", doc.SelectSingleNode("/Movie/EditText[@id='txtEdit501' and @fontID='stripFontID']").InnerText);
                 Assert.Contains("gotoAndStop(3)", doc.SelectSingleNode("/Movie/Button[@id='sldListbtn2' and @up='106' and @hitTest='105']").InnerText);

@@ -97,6 +97,25 @@ namespace PowerFlashPoint.Tests
         }
 
         [Fact]
+        public void PresXmlWithoutADemoMovieGivesTheTotalSizeOfTheSlides()
+        {
+            Inputs inputs = new Inputs();
+            using (inputs.Folder)
+            {
+                SortedList slideInfoList = new SortedList();
+                for (int i = 1; i <= 3; i++)
+                {
+                    slideInfoList.Add(i, new SlideInfo { slideIndex = i });
+                }
+                inputs.Creator.CreatePresXml(inputs.TransInfo, inputs.Path("trans"), inputs.Path("slides"), inputs.Notes, ref inputs.Sounds,
+                    ref inputs.Preloader, inputs.Path("Pres.xml"), inputs.Path("font.swf"), ref slideInfoList, "FirstSlideThumb.swf");
+
+                XmlNode movie = TestFolder.Load(inputs.Path("Pres.xml")).DocumentElement;
+                Assert.EndsWith("SizeOfSlides[0] = 4;var TotalSlidesSize =4;", movie.SelectNodes("Script")[2].InnerText);
+            }
+        }
+
+        [Fact]
         public void PresXml2PlacesEachSlideUnderItsTransitionMask()
         {
             Inputs inputs = new Inputs();

@@ -108,7 +108,7 @@ namespace PowerFlashPoint.Tests
             info.slideListStripSWFFileName = "SlideListButtonStrip.swf";
             info.templateSWFFileName = "PlayerTemplate.swf";
             info.presentationSWFFileName = "Pres.swf";
-            info.presentationCaption = "\"Sales\"";
+            info.presentationCaption = "Sales \"Q3\"";
             return info;
         }
 
@@ -131,7 +131,7 @@ namespace PowerFlashPoint.Tests
                 string script = doc.SelectSingleNode("/Movie/PlaceObject[@id='105' and @name='template' and @depth='3']/SpriteScript").InnerText;
                 Assert.Contains("var includeThumbnailStrip = true;", script);
                 Assert.Contains("_global.IsPlayerForEXE = true;", script);
-                Assert.Contains("var presentationCaption = \"Sales\";", script);
+                Assert.Contains("var presentationCaption = \"Sales \\\"Q3\\\"\";", script);
 
                 info = NewPlayerInfo();
                 Assert.True(new PlayerFlashXMLCreator().CreateXML(folder.Path + "/Player2.xml", ref info));

@@ -168,7 +168,7 @@ namespace ZendaVik.PowerFlashPoint.PFPXmlGenerator
 			retStr =  retStr + "var includeThumbnailStrip = " + playerInfo.inculdeThumbStrip.ToString().ToLower() + "; ";
 			retStr =  retStr + "_global.IsPlayerForEXE = "+  playerInfo.playerForEXE.ToString().ToLower() + ";";
 			retStr =  retStr + " var showPoweredLogo = "+  playerInfo.showPoweredLog.ToString().ToLower() + ";";
-			retStr =  retStr + " var presentationCaption = " +playerInfo.presentationCaption + ";" ;
+			retStr =  retStr + " var presentationCaption = \"" + playerInfo.presentationCaption.Replace("\\", "\\\\").Replace("\"", "\\\"") + "\";" ;
 			retStr = retStr + "};";
 			return retStr;
 		}

@@ -590,8 +590,9 @@ namespace ZendaVik.PowerFlashPoint.PFPXmlGenerator
 		long nSizeOfSlide = fileInfo.Length;
 		nTotalSlidesSize = nTotalSlidesSize + nSizeOfSlide;
 		sAttachMovieScript = sAttachMovieScript + "SizeOfSlides[" + ((int)(count-1)).ToString() + "] = " + nSizeOfSlide.ToString()
-			+";" + "var TotalSlidesSize =" + nTotalSlidesSize.ToString() + ";" ;
+			+";";
 	}
+	sAttachMovieScript = sAttachMovieScript + "var TotalSlidesSize =" + nTotalSlidesSize.ToString() + ";" ;
 
 	flashXMLWriter_in.AddScriptNode(sAttachMovieScript ,  true);
 

@@ -156,11 +156,11 @@ namespace ZendaVik.PowerFlashPoint.PFPXmlGenerator
 
 
 
-                if (button_length == MAX_CHARS)
+                if (button_length > 0 && button_length % MAX_CHARS == 0)
                     no_of_lines--;
 
 
-                button_height = (no_of_lines) * TEXT_HEIGHT + (no_of_lines + 1) * X_TEXT_PADDING;
+                button_height = (no_of_lines + 1) * TEXT_HEIGHT + 2 * X_TEXT_PADDING;
 
                 total_height += (button_height + buttonSlideListInfo.SpaceBetweenButtons);
             }
@@ -206,11 +206,11 @@ namespace ZendaVik.PowerFlashPoint.PFPXmlGenerator
 
             no_of_lines = button_length / MAX_CHARS + 1;
 
-            if (button_length == MAX_CHARS)
+            if (button_length > 0 && button_length % MAX_CHARS == 0)
                 no_of_lines--;
 
 
-            button_height = (no_of_lines) * TEXT_HEIGHT + (no_of_lines + 1) * X_TEXT_PADDING;
+            button_height = (no_of_lines + 1) * TEXT_HEIGHT + 2 * X_TEXT_PADDING;
 
             
 
@@ -278,6 +278,8 @@ namespace ZendaVik.PowerFlashPoint.PFPXmlGenerator
                 string content=sldNotesList [i];
                 button_length = sldNotesList[i].Length;
                 no_of_lines = button_length / MAX_CHARS + 1;
+                if (button_length > 0 && button_length % MAX_CHARS == 0)
+                    no_of_lines--;
 
                 button_height = (no_of_lines +1) * TEXT_HEIGHT + 10;
 
