@@ -15,5 +15,15 @@ namespace PowerFlashPoint.Tests
             Assert.Equal(-115, ErrorMessages.GetErrorCode());
             Assert.StartsWith("PFPGeneralFunctions-115 - SaveFile: Disc write error.", ErrorMessages.GetErrorString());
         }
+
+        [Fact]
+        public void NoRegexMatchHasACodeOfItsOwn()
+        {
+            ErrorMessages.PropertyValueIsNotSet("Find");
+            int propertyNotSet = ErrorMessages.GetErrorCode();
+            ErrorMessages.NoMatchFoundForTheRegularExpression("Find");
+
+            Assert.NotEqual(propertyNotSet, ErrorMessages.GetErrorCode());
+        }
     }
 }

@@ -283,7 +283,7 @@ namespace ZendaVik.PowerFlashPoint.PFPErrorMessages
     /// <param name="functionName"></param>
     public static void NoMatchFoundForTheRegularExpression(string functionName)
     {
-      errorCode = -124;
+      errorCode = -125;
       errorString = errorModuleName + errorCode + " - " + functionName + ": " +
                     "No match found for the given regular expression." + DateTime.Now;
     }
