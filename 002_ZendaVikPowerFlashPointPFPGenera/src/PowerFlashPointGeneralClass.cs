@@ -17,10 +17,12 @@ namespace ZendaVik.PowerFlashPoint.PFPGeneralFunctions
             if (hkSoftware != null)
             {
                 installFolder = (String)hkSoftware.GetValue("InstallFolder");
+                hkSoftware.Close();
             }
             else
             {
                 ErrorMessages.RegistryHiveOpenFailed("GetInstallFolder");
+                retVal = ErrorMessages.GetErrorCode();
             }
 
             return retVal;
@@ -29,7 +31,7 @@ namespace ZendaVik.PowerFlashPoint.PFPGeneralFunctions
         public static int GetPFPTempFolder(ref string tempFolder)
         {
             int retVal = 0;
-            GetInstallFolder(ref tempFolder);
+            retVal = GetInstallFolder(ref tempFolder);
             
             GeneralFunctions.AppendSlashIfNecessary(ref tempFolder);
 
