@@ -39,7 +39,7 @@ namespace ATL_PPTAutomation
             g = new Guid(bytes);
             // A failing HRESULT throws here, before m_aEventSinkHelpers is set.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref g, out tmp);
-            this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)tmp;
+            this.m_ConnectionPoint = tmp;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         /// <summary>

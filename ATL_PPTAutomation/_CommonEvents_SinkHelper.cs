@@ -40,7 +40,7 @@ namespace ATL_PPTAutomation
             // A failing HRESULT becomes an exception here, so m_aEventSinkHelpers is never
             // created.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref g, out tmp);
-            this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)tmp;
+            this.m_ConnectionPoint = tmp;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         /// <summary>

@@ -39,7 +39,7 @@ namespace ATL_PPTAutomation
             g = new Guid(bytes);
             // A failing HRESULT throws at this point, before the sink list is created.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref g, out tmp);
-            this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)tmp;
+            this.m_ConnectionPoint = tmp;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         /// <summary>

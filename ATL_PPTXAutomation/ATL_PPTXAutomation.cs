@@ -56,7 +56,7 @@ namespace ATL_PPTXAutomation {
             // This throws a COMException when the object does not source the requested interface.
             // A failed lookup leaves the provider without a connection point.
             m_ConnectionPointContainer.FindConnectionPoint(ref tmp_uuid, out tmp_ConnectionPoint);
-            m_ConnectionPoint = ((IConnectionPoint) tmp_ConnectionPoint);
+            m_ConnectionPoint = tmp_ConnectionPoint;
             // A fresh list is made on every call, so calling Init again discards any sink helpers
             // held so far.
             m_aEventSinkHelpers = new ArrayList();
@@ -110,7 +110,7 @@ namespace ATL_PPTXAutomation {
             // three groups are little-endian.
             Guid tmp_uuid = new Guid(new Byte[] {163, 121, 80, 14, 156, 71, 132, 75, 178, 143, 95, 165, 82, 128, 118, 218});
             m_ConnectionPointContainer.FindConnectionPoint(ref tmp_uuid, out tmp_ConnectionPoint);
-            m_ConnectionPoint = ((IConnectionPoint) tmp_ConnectionPoint);
+            m_ConnectionPoint = tmp_ConnectionPoint;
             m_aEventSinkHelpers = new ArrayList();
         }
         public _ISlideMgmtEvents_EventProvider(Object RCWofISlideMgmt) {
@@ -157,7 +157,7 @@ namespace ATL_PPTXAutomation {
             // little-endian.
             Guid tmp_uuid = new Guid(new Byte[] {237, 228, 128, 224, 105, 177, 37, 78, 145, 233, 112, 74, 17, 221, 46, 54});
             m_ConnectionPointContainer.FindConnectionPoint(ref tmp_uuid, out tmp_ConnectionPoint);
-            m_ConnectionPoint = ((IConnectionPoint) tmp_ConnectionPoint);
+            m_ConnectionPoint = tmp_ConnectionPoint;
             m_aEventSinkHelpers = new ArrayList();
         }
         public _ICommonEvents_EventProvider(Object RCWofICommon) {

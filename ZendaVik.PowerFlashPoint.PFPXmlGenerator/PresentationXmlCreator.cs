@@ -580,7 +580,7 @@ namespace ZendaVik.PowerFlashPoint.PFPXmlGenerator
 		FileInfo fileInfo = new FileInfo(sTempSWFName);
 		long nSizeOfSlide = fileInfo.Length;
 
-		sAttachMovieScript = sAttachMovieScript + "SizeOfSlides[" + ((int)(count-1)).ToString() + "] = " + nSizeOfSlide.ToString() +";" ;
+		sAttachMovieScript = sAttachMovieScript + "SizeOfSlides[" + (count-1).ToString() + "] = " + nSizeOfSlide.ToString() +";" ;
 		nTotalSlidesSize = nTotalSlidesSize + nSizeOfSlide;
 	}
 
@@ -589,7 +589,7 @@ namespace ZendaVik.PowerFlashPoint.PFPXmlGenerator
 		FileInfo fileInfo = new FileInfo(demoMovieFileName);
 		long nSizeOfSlide = fileInfo.Length;
 		nTotalSlidesSize = nTotalSlidesSize + nSizeOfSlide;
-		sAttachMovieScript = sAttachMovieScript + "SizeOfSlides[" + ((int)(count-1)).ToString() + "] = " + nSizeOfSlide.ToString()
+		sAttachMovieScript = sAttachMovieScript + "SizeOfSlides[" + (count-1).ToString() + "] = " + nSizeOfSlide.ToString()
 			+";";
 	}
 	sAttachMovieScript = sAttachMovieScript + "var TotalSlidesSize =" + nTotalSlidesSize.ToString() + ";" ;
@@ -656,7 +656,7 @@ namespace ZendaVik.PowerFlashPoint.PFPXmlGenerator
                 Text2NodeInfo text2NodeInfo = default(Text2NodeInfo);
 				string txtId = "demoTextID";
 				FontInfo fontOb = new FontInfo();
-				fontOb.SetFontInfo("Arial",24,false,false,true,true,(byte)0);
+				fontOb.SetFontInfo("Arial",24,false,false,true,true,0);
 				string fontId="demoTextFondID";
 				flashXMLDocWriter.AddFontNode(fontOb,fontId);
 				text2NodeInfo.alpha=255;

@@ -188,9 +188,9 @@ namespace ZendaVik.PowerFlashPoint.PFPXmlGenerator
 	        flashXMLWriter.CreateMovieHeaderNode(movieAttributes);
 
             byte r, g, b;
-            r = (byte)buttonSlideListInfo.BackgroundColor.R;
-            g = (byte)buttonSlideListInfo.BackgroundColor.G;
-            b = (byte)buttonSlideListInfo.BackgroundColor.B;
+            r = buttonSlideListInfo.BackgroundColor.R;
+            g = buttonSlideListInfo.BackgroundColor.G;
+            b = buttonSlideListInfo.BackgroundColor.B;
             flashXMLWriter.AddBackgroundNode(r, g, b);
 
             
@@ -260,7 +260,7 @@ namespace ZendaVik.PowerFlashPoint.PFPXmlGenerator
             fontInfo.Italic =false;
             fontInfo.Antialias =false;
             fontInfo.Embedded =true;
-            fontInfo.Charset =(byte)0;
+            fontInfo.Charset =0;
             fontInfo.Name ="Arial";
             fontInfo.Size =8;
             flashXMLWriter.AddFontNode(fontInfo,cssID);

@@ -124,7 +124,7 @@ namespace ZendaVik.PowerFlashPoint.PFPXmlGenerator
 			
 			Color color = System.Drawing.Color.FromArgb(buttonStripInfo.BackgroundColor.R,buttonStripInfo.BackgroundColor.G,buttonStripInfo.BackgroundColor.B);
 			//set the movie background
-			docWriter.AddBackgroundNode ((int)color.R,(int)color.G,(int)color.B);
+			docWriter.AddBackgroundNode (color.R,color.G,color.B);
 			
 			//rectangle shape with same color as background 
 			Color rectColor ;
@@ -181,14 +181,14 @@ namespace ZendaVik.PowerFlashPoint.PFPXmlGenerator
 			int marginBtw;
 			
 			if(buttonStripInfo.SpaceBetweenButtons>=4)
-				marginBtw = (int)(buttonStripInfo.SpaceBetweenButtons/2) ;
+				marginBtw = buttonStripInfo.SpaceBetweenButtons/2 ;
 			else
 				marginBtw =2 ;
 			
 			int marginL;
 
 			if((buttonStripInfo.ButtonWidth +10)<136)
-				marginL = 15+(int)((136-(buttonStripInfo.ButtonWidth+8))/2);
+				marginL = 15+(136-(buttonStripInfo.ButtonWidth+8))/2;
 			else
 				marginL = 17;
 
