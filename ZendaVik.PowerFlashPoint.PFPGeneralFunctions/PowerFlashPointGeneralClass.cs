@@ -30,8 +30,7 @@ namespace ZendaVik.PowerFlashPoint.PFPGeneralFunctions
         
         public static int GetPFPTempFolder(ref string tempFolder)
         {
-            int retVal = 0;
-            retVal = GetInstallFolder(ref tempFolder);
+            int retVal = GetInstallFolder(ref tempFolder);
             
             GeneralFunctions.AppendSlashIfNecessary(ref tempFolder);
 
@@ -44,9 +43,7 @@ namespace ZendaVik.PowerFlashPoint.PFPGeneralFunctions
         public static int DeleteAllFilesInThisFolder(string folderPath)
         {
             int retVal = 0;
-            string[] fileNames = null;
-            
-            fileNames = Directory.GetFiles(folderPath);
+            string[] fileNames = Directory.GetFiles(folderPath);
 
             foreach (string fileName in fileNames)
             {

@@ -283,9 +283,7 @@ namespace ZendaVik.PowerFlashPoint.PFPSoundInfoManip
         }
         public SoundInfo GetSoundInfo(int soundIndex)
         {
-            SoundInfo retVal = new SoundInfo();
-            retVal = (SoundInfo)soundInfoList.GetByIndex(soundIndex - 1);
-            return retVal;
+            return (SoundInfo)soundInfoList.GetByIndex(soundIndex - 1);
         }
         public SoundInfo GetSoundInfo(int slideIndex, String shapeID)
         {

@@ -164,7 +164,7 @@ namespace ZendaVik.PowerFlashPoint.PFPXmlGenerator
 		private string CreateScript (PlayerInfo playerInfo)
 		{
 			String retStr;
-			retStr = "onClipEvent(load) {" + "var presWidth = " + playerInfo.presentationSize.Width.ToString() + "; var presHeight =" + playerInfo.presentationSize.Height + ";";;
+			retStr = "onClipEvent(load) {" + "var presWidth = " + playerInfo.presentationSize.Width.ToString() + "; var presHeight =" + playerInfo.presentationSize.Height + ";";
 			retStr =  retStr + "var includeThumbnailStrip = " + playerInfo.inculdeThumbStrip.ToString().ToLower() + "; ";
 			retStr =  retStr + "_global.IsPlayerForEXE = "+  playerInfo.playerForEXE.ToString().ToLower() + ";";
 			retStr =  retStr + " var showPoweredLogo = "+  playerInfo.showPoweredLog.ToString().ToLower() + ";";

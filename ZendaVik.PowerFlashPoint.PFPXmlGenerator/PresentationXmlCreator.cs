@@ -85,8 +85,7 @@ namespace ZendaVik.PowerFlashPoint.PFPXmlGenerator
 		{
 			XMLDocReader transInfoXmlReader = new XMLDocReader();
 			transInfoXmlReader.LoadDocument(transInfoFilePathname);
-			XmlNode node = null;
-			node = transInfoXmlReader.CurrentNode;
+			XmlNode node = transInfoXmlReader.CurrentNode;
 			string effectName = "ppEffectNone";
 			string soundFile = "Null";
 			string speed = "0";
@@ -272,8 +271,7 @@ namespace ZendaVik.PowerFlashPoint.PFPXmlGenerator
 		{
 		    XMLDocReader transInfoXmlReader = new XMLDocReader();
 			transInfoXmlReader.LoadDocument(transInfoFilePathname);
-			XmlNode node = null;
-			node = transInfoXmlReader.CurrentNode;
+			XmlNode node = transInfoXmlReader.CurrentNode;
 			string effectName = "ppEffectNone";
 			string soundFile = "Null";
 			string speed = "0";
@@ -331,8 +329,7 @@ namespace ZendaVik.PowerFlashPoint.PFPXmlGenerator
 			SortedList addedMasterSlideList = new SortedList();
 			for(int i=1;i<=noOfSlides;i++)
 			{	
-				SlideInfo currentSlideInfo = new SlideInfo();
-				currentSlideInfo = (SlideInfo)slideInfoList.GetByIndex(i-1);
+				SlideInfo currentSlideInfo = (SlideInfo)slideInfoList.GetByIndex(i-1);
 				
 	
 				nTransAlphaSoundID = "";
@@ -642,8 +639,7 @@ namespace ZendaVik.PowerFlashPoint.PFPXmlGenerator
 				flashXMLDocWriter.AddExtSpriteNode(id,demoMovieFileName);
 				flashXMLDocWriter.AddRemoveObjectNode(removeDepth,true);
 				flashXMLDocWriter.AddPlaceObjectNode(id,placeName,depth.ToString(),"Sprite",true);
-				string attachMovieScript="";
-				attachMovieScript = "onClipEvent(load){var bPlayParentMovieAfterAllAnimation =" + autoAdvanceDemoSlide.ToString().ToLower()
+				string attachMovieScript = "onClipEvent(load){var bPlayParentMovieAfterAllAnimation =" + autoAdvanceDemoSlide.ToString().ToLower()
 					+"; var showDemo = true; }";
 
 				flashXMLDocWriter.AddSpriteScriptNode(attachMovieScript,true);

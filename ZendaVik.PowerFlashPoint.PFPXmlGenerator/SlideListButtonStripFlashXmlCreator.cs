@@ -52,7 +52,6 @@ namespace ZendaVik.PowerFlashPoint.PFPXmlGenerator
         public void LoadButtonStripSlideListInfo(string buttonStripSlideListInfoXmlPath)
         {
             XMLDocReader xmlDocReader = new XMLDocReader();
-            XmlDocument xmlDoc = new XmlDocument();
 
             XmlNode node = null;
 
@@ -120,7 +119,6 @@ namespace ZendaVik.PowerFlashPoint.PFPXmlGenerator
                 throw new ApplicationException("Set ButtonStripSlideListInfoXmlPath");
 
             XMLDocReader xmlDocReader = new XMLDocReader();
-            XmlDocument xmlDoc = new XmlDocument();
             XmlNode node;
             string strVal;
             string cssID="stripFontID";
