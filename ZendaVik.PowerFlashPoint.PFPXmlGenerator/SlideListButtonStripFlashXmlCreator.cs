@@ -121,9 +121,9 @@ namespace ZendaVik.PowerFlashPoint.PFPXmlGenerator
             XMLDocReader xmlDocReader = new XMLDocReader();
             XmlNode node;
             string strVal;
-            string cssID="stripFontID";
+            string fontID="stripFontID";
             string  strNodeText;
-            List<string> sldNotesList = new List<string>();
+            List<string> buttonTexts = new List<string>();
             xmlDocReader.LoadDocument(SlideListXmlPath);
             node = xmlDocReader.CurrentNode;
 
@@ -147,7 +147,7 @@ namespace ZendaVik.PowerFlashPoint.PFPXmlGenerator
                 strVal = "slide" + i.ToString();
                 node = xmlDocReader.GetNode(strVal);
                 strNodeText = node.InnerText;
-                sldNotesList.Add(strNodeText);
+                buttonTexts.Add(strNodeText);
                 button_length = strNodeText.Length;
                 no_of_lines = button_length / MAX_CHARS + 1;
 
@@ -195,7 +195,7 @@ namespace ZendaVik.PowerFlashPoint.PFPXmlGenerator
 
             string input;
 
-            input = sldNotesList[0];
+            input = buttonTexts[0];
             button_length = input.Length;
 
 
@@ -261,7 +261,7 @@ namespace ZendaVik.PowerFlashPoint.PFPXmlGenerator
             fontInfo.Charset =0;
             fontInfo.Name ="Arial";
             fontInfo.Size =8;
-            flashXMLWriter.AddFontNode(fontInfo,cssID);
+            flashXMLWriter.AddFontNode(fontInfo,fontID);
 
             Color forContentColor= buttonSlideListInfo.TextColor;
             string wordWrap="false";
@@ -273,8 +273,8 @@ namespace ZendaVik.PowerFlashPoint.PFPXmlGenerator
                 offset++;
                 objID++;
                 objId="txtEdit"+objID;
-                string content=sldNotesList [i];
-                button_length = sldNotesList[i].Length;
+                string content=buttonTexts [i];
+                button_length = buttonTexts[i].Length;
                 no_of_lines = button_length / MAX_CHARS + 1;
                 if (button_length > 0 && button_length % MAX_CHARS == 0)
                     no_of_lines--;
@@ -293,7 +293,7 @@ namespace ZendaVik.PowerFlashPoint.PFPXmlGenerator
                 textNodeInfo.isContentHTML =false;
                 textNodeInfo.noSelect =true;
                 textNodeInfo.readOnly =true;
-                textNodeInfo.fontID =cssID;
+                textNodeInfo.fontID =fontID;
                 textNodeInfo.wordWrap =true;
                 flashXMLWriter.AddHTMLTextEditNode (textNodeInfo);
                 flashXMLWriter.AddSpriteNode(buttonId.ToString ());
